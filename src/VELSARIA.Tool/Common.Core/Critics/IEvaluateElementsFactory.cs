@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using Common.SharedObject;
+
+namespace Common.Core.Critics
+{
+    public interface IEvaluateElementsFactory
+    {
+        IEnumerable<EvaluateElement> GetElements(List<string> catgeories, List<string> actors);
+    }
+}
