@@ -9,6 +9,7 @@ using Common.Providers.Users;
 using Common.Updaters.Users;
 using Evrifen.Service.Utilities;
 using Unity;
+using Unity.Lifetime;
 
 namespace Common.Containers
 {

@@ -8,7 +8,7 @@ namespace Common.Core.Awards
 {
     public class AwardsCollectionLoader : ICollectionLoader
     {
-        public AwardSCollectionModel Model   { get; }
+        public AwardSCollectionModel Model   { get; private set; }
         private      string          _pathFile;
 
         public string GetImage(string name)
@@ -26,10 +26,11 @@ namespace Common.Core.Awards
         public ICollectionLoader SetPathFile(string pathFile)
         {
             _pathFile = pathFile;
+            Load();
             return this;
         }
 
-        public AwardsCollectionLoader()
+        private void Load()
         {
             if(Utility.IsNullOrEmpty(_pathFile))
             {

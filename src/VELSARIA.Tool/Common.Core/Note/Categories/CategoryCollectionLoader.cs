@@ -6,7 +6,7 @@ namespace Common.Core.Note
 {
     public class CategoryCollectionLoader : ICollectionLoader
     {
-        public CategoriesCollectionModel Model   { get; }
+        public CategoriesCollectionModel Model   { get; private set; }
         private      string              _pathFile;
 
         public string GetImage(string name)
@@ -24,10 +24,11 @@ namespace Common.Core.Note
         public ICollectionLoader SetPathFile(string pathFile)
         {
             _pathFile = pathFile;
+            Load();
             return this;
         }
 
-        public CategoryCollectionLoader()
+        private void Load()
         {
             var categoriesDatas = "";
 

@@ -1,0 +1,6 @@
+namespace Common.Core.UserInvitations
+{
+    public interface IUserInvitationsManager
+    {
+    }
+}

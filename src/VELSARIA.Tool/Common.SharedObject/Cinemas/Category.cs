@@ -1,0 +1,7 @@
+namespace Common.SharedObject.Cinemas
+{
+    public class Category
+    {
+        public string Name { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+namespace Common.SharedObject.Conversations
+{
+    public class UserConversations
+    {
+        public LikedElements CategoriesLikedForMovies { get; set; } = new LikedElements();
+        public LikedElements TagsLikedForMovies       { get; set; } = new LikedElements();
+    }
+}

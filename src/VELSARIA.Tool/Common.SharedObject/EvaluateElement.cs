@@ -1,0 +1,7 @@
+namespace Common.SharedObject
+{
+    public class EvaluateElement
+    {
+        public EvaluateElementType Type { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Providers.Movies
+{
+    public interface IMoviesProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Providers.Users
+{
+    public interface IUserProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Common.Providers.Users
+{
+    public class UserProvider : IUserProvider
+    {
+    }
+}

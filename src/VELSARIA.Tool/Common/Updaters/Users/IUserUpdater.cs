@@ -1,0 +1,6 @@
+namespace Common.Updaters.Users
+{
+    public interface IUserUpdater
+    {
+    }
+}
