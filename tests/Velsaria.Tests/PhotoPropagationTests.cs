@@ -33,7 +33,7 @@ namespace Velsaria.Tests
                                         .GetPersonProfilPhotoPropager(movies)
                                         .Propage(new Person { Link = "p/1", Photo = "new.png" });
 
-            var stored = collection.Find(a => a.Id.StartsWith("propage-")).ToList().OrderBy(a => a.Id).ToList();
+            var stored = collection.Find(a => a.Id.StartsWith("propage-")).ToList();
             var roles  = stored.SelectMany(a => a.Actors.Concat(a.Producers).Concat(a.Writers).Concat(a.Directors)).ToList();
             Assert.Equal(4, stored.Count);
             Assert.Equal(4, roles.Count(a => a.Link == "p/1"));
