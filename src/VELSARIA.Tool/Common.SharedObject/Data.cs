@@ -5,6 +5,6 @@ namespace Common.SharedObject
         public string Id               { get; set; }
         public int    SearchPertinence { get; private set; }
 
-        public void SetsearchPertinence(int searchPertinence) => SearchPertinence = searchPertinence;
+        public void SetSearchPertinence(int searchPertinence) => SearchPertinence = searchPertinence;
     }
 }

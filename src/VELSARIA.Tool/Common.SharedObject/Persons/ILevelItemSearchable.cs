@@ -4,6 +4,6 @@ namespace Common.SharedObject.Persons
     {
         string GetName();
         string GetImage();
-        void   SetsearchPertinence(int searchPertinence);
+        void   SetSearchPertinence(int searchPertinence);
     }
 }

@@ -12,7 +12,7 @@ namespace Common.Core.Searches.Classifiers
             return items.Where(a => a.GetName().Split(new[] { " " }, System.StringSplitOptions.None).Any(b => b.ToLower() == query) && !Utility.IsNullOrEmpty(a.GetImage()))
                         .Select(a =>
                                 {
-                                    a.SetsearchPertinence(3);
+                                    a.SetSearchPertinence(3);
                                     return a;
                                 }).ToList();
         }
@@ -22,7 +22,7 @@ namespace Common.Core.Searches.Classifiers
             return items.Where(a => a.GetName().Split(new[] { " " }, System.StringSplitOptions.None).All(b => b.ToLower() != query) && !Utility.IsNullOrEmpty(a.GetImage()))
                         .Select(a =>
                                 {
-                                    a.SetsearchPertinence(1);
+                                    a.SetSearchPertinence(1);
                                     return a;
                                 }).ToList();
         }
@@ -32,7 +32,7 @@ namespace Common.Core.Searches.Classifiers
             return items.Where(a => Utility.IsNullOrEmpty(a.GetImage()))
                         .Select(a =>
                                 {
-                                    a.SetsearchPertinence(0);
+                                    a.SetSearchPertinence(0);
                                     return a;
                                 }).ToList();
         }
