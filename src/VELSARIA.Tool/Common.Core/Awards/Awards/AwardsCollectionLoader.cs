@@ -8,7 +8,7 @@ namespace Common.Core.Awards
 {
     public class AwardsCollectionLoader : ICollectionLoader
     {
-        public AwardSCollectionModel Model   { get; private set; }
+        public AwardsCollectionModel Model   { get; private set; }
         private      string          _pathFile;
 
         public string GetImage(string name)
@@ -50,7 +50,7 @@ namespace Common.Core.Awards
             }
 
             var js = new System.Web.Script.Serialization.JavaScriptSerializer();
-            Model = js.Deserialize<AwardSCollectionModel>(awardsContent);
+            Model = js.Deserialize<AwardsCollectionModel>(awardsContent);
         }
     }
 }

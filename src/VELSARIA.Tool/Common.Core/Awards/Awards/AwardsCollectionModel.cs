@@ -2,7 +2,7 @@ using Common.Core.Note;
 
 namespace Common.Core.Awards
 {
-    public class AwardSCollectionModel : ICollectionModel
+    public class AwardsCollectionModel : ICollectionModel
     {
         public AwardElement[] Awards { get; set; }
     }
