@@ -5,6 +5,6 @@ namespace Common.Core.Critics
 {
     public interface IEvaluateElementsFactory
     {
-        IEnumerable<EvaluateElement> GetElements(List<string> catgeories, List<string> actors);
+        IEnumerable<EvaluateElement> GetElements(List<string> categories, List<string> actors);
     }
 }
